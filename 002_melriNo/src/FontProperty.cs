@@ -1,0 +1,43 @@
+using System.Drawing;
+
+namespace melriNo
+{
+	/// <summary>
+	/// Defaults to 8-point Tahoma; assigned fonts are cloned, so the caller keeps ownership of its
+	/// own instance.
+	/// </summary>
+	public class FontProperty : ControlProperty
+	{
+		private Font _Font;
+
+		public FontProperty()
+		{
+			_Font = new Font("Tahoma", 8);
+		}
+
+		private void SetFont(Font aFont)
+		{
+			TriggerBeforeChanged();
+			_Font = (Font)(aFont.Clone());
+			TriggerAfterChanged();
+		}
+
+		public override void Copy(ControlProperty aSource)
+		{
+			SetFont(((FontProperty)aSource)._Font);
+		}
+
+		public Font Font
+		{
+			get
+			{
+				return _Font;
+			}
+
+			set
+			{
+				SetFont(value);
+			}
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace melriNo
+{
+	public class XPButtonDefaultPainter : Painter
+	{
+		/// <summary>
+		/// All painting is handed to a new XPBlueDefaultXPButtonPainter on each call.
+		/// </summary>
+		public override void Paint(Graphics aGraphics,Control aControl)
+		{
+			XPBlueDefaultXPButtonPainter thisHack = new XPBlueDefaultXPButtonPainter();
+			thisHack.Paint(aGraphics,aControl);
+		}
+	}
+}

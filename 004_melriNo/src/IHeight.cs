@@ -1,0 +1,12 @@
+using UITestingFramework;
+
+namespace melriNo
+{
+	/// <summary>
+	/// Exposes a captured height so it can be compared.
+	/// </summary>
+	public interface IHeight
+	{
+		int Height {get;}
+	}
+}

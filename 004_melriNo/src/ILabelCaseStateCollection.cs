@@ -1,0 +1,12 @@
+using UITestingFramework;
+
+namespace melriNo
+{
+	/// <summary>
+	/// Exposes a label case's child states so they can be compared.
+	/// </summary>
+	public interface ILabelCaseStateCollection
+	{
+		LabelCaseStateCollection States {get;}
+	}
+}

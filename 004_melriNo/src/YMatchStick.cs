@@ -1,0 +1,38 @@
+using System;
+using UITestingFramework;
+
+namespace melriNo
+{
+  /// <summary>
+  /// Compares the Y value through IY exactly and logs the result either way.
+  /// </summary>
+  public class YMatchStick :PropertyValueMatchStick
+  {
+    protected override bool InternalMatches()
+    {
+      int value1 = ((IY)Object1).Y;
+      int value2 = ((IY)Object2).Y;
+
+      bool rMatches = value1 == value2;
+      if(rMatches)
+      {
+        MatchLog.ValueMatch(GetName(),Object1,Object2,value1,value2,PropertyValueType);
+      }
+      else
+      {
+        MatchLog.ValueMismatch(GetName(),Object1,Object2,value1,value2,PropertyValueType);
+      }
+      return rMatches;
+    }
+    /// <summary>
+    /// The interface type identifies which property this match stick covers.
+    /// </summary>
+    public override System.Type PropertyValueType
+    {
+      get
+      {
+        return typeof(IY);
+      }
+    }
+  }
+}
