@@ -12,8 +12,10 @@ namespace melriNo
         {
         }
 
-        [System.STAThreadAttribute]
-        static void Main()
+        /// <summary>
+        /// Registers the match sticks that compare the states of every case the program lists.
+        /// </summary>
+        public static void RegisterMatchSticks()
         {
             // register stick-to-label associations
             MatchboxRegistry.Register(typeof(ILeft), typeof(LeftMatchStick));
@@ -42,6 +44,27 @@ namespace melriNo
                 typeof(ILabelCaseStateCollection),
                 typeof(LabelCaseStateCollectionMatchStick)
                 );
+            MatchboxRegistry.Register(
+                typeof(IXPButtonCaseStateCollection),
+                typeof(XPButtonCaseStateCollectionMatchStick));
+            MatchboxRegistry.Register(
+                typeof(IContainerCaseStateCollection),
+                typeof(ContainerCaseStateCollectionMatchStick));
+            MatchboxRegistry.Register(
+                typeof(IPlayerStateCollection),
+                typeof(PlayerStateCollectionMatchStick));
+            MatchboxRegistry.Register(
+                typeof(IPaintStateCollection),
+                typeof(PaintStateCollectionMatchStick));
+            MatchboxRegistry.Register(
+                typeof(IDragStateCollection),
+                typeof(DragStateCollectionMatchStick));
+        }
+
+        [System.STAThreadAttribute]
+        static void Main()
+        {
+            RegisterMatchSticks();
 
             // Show test form at the upper-left of the screen.
             TestingServices.TestForm = new Form();

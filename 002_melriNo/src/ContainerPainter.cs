@@ -12,7 +12,7 @@ namespace melriNo
         /// <summary>
         /// Prepares to paint the container, building the fill rectangle and brush objects.
         /// </summary>
-        public override void Prepare( System.Drawing.Graphics aGraphics, Control aControl )
+        public override void Prepare( Graphics aGraphics, Control aControl )
         {
             // The cast throws if this painter is assigned to something other than a Container.
             _Container = (Container)aControl;
@@ -35,7 +35,7 @@ namespace melriNo
         /// <summary>
         /// Paints the control.
         /// </summary>
-        public override void Paint( System.Drawing.Graphics aGraphics, Control aControl )
+        public override void Paint( Graphics aGraphics, Control aControl )
         {
             PaintFill( aGraphics );
         }
@@ -43,7 +43,7 @@ namespace melriNo
         /// <summary>
         /// Cleans up after painting the control, releasing resources.
         /// </summary>
-        public override void Cleanup( System.Drawing.Graphics aGraphics, Control aControl )
+        public override void Cleanup( Graphics aGraphics, Control aControl )
         {
             // Fields are cleared after every paint, so the Container, FillRectangle and FillBrush
             // properties read null outside a paint cycle.
@@ -57,7 +57,7 @@ namespace melriNo
         /// Facilitates the painting of the container's fill area.
         /// </summary>
         /// <param name="aGraphics"></param>
-        private void PaintFill(System.Drawing.Graphics aGraphics)
+        private void PaintFill(Graphics aGraphics)
         {
             // Relies on Prepare having set the brush and rectangle for this same paint.
             aGraphics.FillRectangle( _FillBrush, _FillRectangle );

@@ -38,7 +38,7 @@ namespace melriNo
         /// <summary>
         /// The collection of properties defining the controls state.
         /// </summary>
-        protected ControlState State
+        public ControlState State
         {
             get{return _State;}
         }
@@ -47,7 +47,7 @@ namespace melriNo
         /// <summary>
         /// Paints the control.
         /// </summary>
-        public virtual void Paint( System.Drawing.Graphics aGraphics )
+        public virtual void Paint( Graphics aGraphics )
         {
             // The painter is created lazily on first paint, so a painter assigned before then
             // replaces the registry default.
@@ -201,7 +201,7 @@ namespace melriNo
         /// <summary>
         /// Implementation of the IBounds interface.
         /// </summary>
-        Bounds IBounds.Bounds
+        public Bounds Bounds
         {
             get{return GetBounds();}
         }

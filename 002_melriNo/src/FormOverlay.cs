@@ -48,7 +48,7 @@ namespace melriNo {
                 return _ControlSystem;
                 }
         }
-        Children IChildren.Children {
+        public Children Children {
             get {
                 return _Children;
                 }

@@ -8,7 +8,7 @@ namespace melriNo {
 			// Вычисление ширины пробелов и слов в строке
 			int wordsWidth = 0;
 			int wordsCount = 0;
-			foreach (var word in aLine.Words) {
+			foreach (Word word in aLine.Words) {
 				if (!word.IsSpaceWord) {
 					wordsWidth += word.Width;
 					wordsCount++;

@@ -1,26 +1,36 @@
+using System;
+
 namespace melriNo {
-
-	public class HotTrap : MouseEventAdapter {
-
-		private bool _InBounds;
-
-		public HotTrap(Control aControl) {
-			Control = aControl;
-		}
-
-		public override bool MouseMovedHandler(MouseEventArgs aArgs) {
-			bool result = false;
-			var formBounds = Control.CalculatedBounds.FormClipped;
-			var position = aArgs.Position;
-			bool inBounds = formBounds.Contains(position);
-			// Only crossing the clipped edge sets HotProperty and returns true; moves that stay
-			// inside or outside return false.
-			if (_InBounds != inBounds) {
-				_InBounds = inBounds;
-				result = true;
-				((HotProperty)Control.State[typeof(HotProperty)]).Value = inBounds;
-			}
-			return result;
-		}
-	}
+    /// <summary>
+    /// Marks its control hot while the mouse is over the control's form-clipped bounds.
+    /// </summary>
+    public class HotTrap : MouseTrap {
+        private HotProperty _HotProperty;
+        
+        public HotTrap (Control aControl) : base (aControl) {
+            _HotProperty = (HotProperty) ((IControlState) aControl).State[typeof(HotProperty)];
+        }
+        public override void Move(int aX, int aY) {
+            if (this.Control.CalculatedBounds.FormClipped.Contains(aX, aY)) {
+                // Assigning through Mouse turns the previous hot trap off before this one goes on.
+                this.Mouse.HotTrap = this;
+            } else {
+                // Only clear when this trap is the current one, so another trap's hot state is
+                // left alone.
+                if (this.Mouse.HotTrap == this) {
+                    this.Mouse.HotTrap = null;
+                }
+            }
+        }
+        public void On() {
+            if (! _HotProperty.Hot) {
+                _HotProperty.Hot = true;
+            }
+        }
+        public void Off() {
+            if (_HotProperty.Hot) {
+                _HotProperty.Hot = false;
+            }
+        }
+    }
 }

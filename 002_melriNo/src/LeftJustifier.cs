@@ -4,10 +4,10 @@ namespace melriNo {
 
 	public class LeftJustifier : TextJustifier {
 		public override void Justify(TextModel aTextModel) {
-			foreach (var line in aTextModel.Lines) {
+			foreach (Line line in aTextModel.Lines) {
 				// Each line restarts at 0, with words placed end to end.
 				int left = 0;
-				foreach (var word in line.Words) {
+				foreach (Word word in line.Words) {
 					word.Left = left;
 					left = word.Right;
 				}

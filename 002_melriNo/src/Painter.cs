@@ -8,16 +8,16 @@ namespace melriNo
         /// <summary>
         /// Paints the control.
         /// </summary>
-        public abstract void Paint( System.Drawing.Graphics aGraphics, Control aControl );
+        public abstract void Paint( Graphics aGraphics, Control aControl );
 
         /// <summary>
         /// Prepares to paint the control.
         /// </summary>
-        public virtual void Prepare( System.Drawing.Graphics aGraphics, Control aControl ){}
+        public virtual void Prepare( Graphics aGraphics, Control aControl ){}
 
         /// <summary>
         /// Cleans up after painting the control.
         /// </summary>
-        public virtual void Cleanup( System.Drawing.Graphics aGraphics, Control aControl ){}
+        public virtual void Cleanup( Graphics aGraphics, Control aControl ){}
     }
 }

@@ -81,7 +81,7 @@ namespace melriNo
 			// The form is pinned to the screen origin with a fixed client size, so captured
 			// coordinates and pixel samples stay comparable between saved and current snapshots.
 			TestingServices.TestForm.Location = System.Drawing.Point.Empty;
-			TestingServices.TestForm.ClientSize = new Size(492, 465);
+			TestingServices.TestForm.ClientSize = new System.Drawing.Size(492, 465);
 			TestingServices.TestForm.Text = Number + "." + Name + " - Testing Framework [Test Form]";
 			#endregion
 			

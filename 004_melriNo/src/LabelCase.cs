@@ -80,7 +80,7 @@ namespace melriNo
         {
             // Our form
             TestingServices.TestForm.Location = System.Drawing.Point.Empty;
-            TestingServices.TestForm.ClientSize = new Size(
+            TestingServices.TestForm.ClientSize = new System.Drawing.Size(
                 492,
                 465
                 );

@@ -107,7 +107,7 @@ namespace melriNo
 
             _DragClone.Parent = null;
 
-            _Stone.Bounds.Location = aDropSite.Control.Bounds.Location;
+            _Stone.Bounds.Location = ((Rectangle)aDropSite.Control.Bounds).Location;
             _Stone.Bounds.Location.X += 1; // Account for the Border Size of 1
             _Stone.Bounds.Location.Y += 1; // Account for the Border Size of 1
 

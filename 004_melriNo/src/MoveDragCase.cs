@@ -31,7 +31,7 @@ namespace melriNo
 			_Form = new Form();
 			_Form.StartPosition = FormStartPosition.Manual;
 			_Form.Location = System.Drawing.Point.Empty;
-			_Form.ClientSize = new Size(492, 465);
+			_Form.ClientSize = new System.Drawing.Size(492, 465);
 			_Form.Text = "" + Number + "." + Name + " - Testing Framework [Test Form]";
 
 			_ControlSystem = new ControlSystem();

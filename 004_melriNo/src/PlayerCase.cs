@@ -63,8 +63,8 @@ namespace melriNo
 		/// </summary>
 		protected override void Setup()
 		{
-			TestingServices.TestForm.Location = Point.Empty;
-			TestingServices.TestForm.ClientSize = new Size(492,465);
+			TestingServices.TestForm.Location = System.Drawing.Point.Empty;
+			TestingServices.TestForm.ClientSize = new System.Drawing.Size(492,465);
 			TestingServices.TestForm.Text = $"{Number}.{Name} - Testing Framework [Test Form]";
 
 			_ControlSystem = new ControlSystem();

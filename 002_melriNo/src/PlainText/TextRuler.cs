@@ -33,7 +33,7 @@ namespace melriNo.PlainText
 				aWidth,
 				aHeight,
 				System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
-			using(Graphics g1 = Graphics.FromImage(bmp))
+			using(System.Drawing.Graphics g1 = System.Drawing.Graphics.FromImage(bmp))
 			{
 				g1.Clear(Color.White);
 				g1.TranslateTransform(
