@@ -33,6 +33,8 @@ namespace melriNo {
             // The bitmap is sized to the client area once; a later resize needs the form set again
             // to rebuild it.
             _Offscreen = new Bitmap(aForm.ClientSize.Width, aForm.ClientSize.Height, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+            // The form shows the bitmap whenever it repaints, and keeps it after it is unhooked.
+            aForm.BackgroundImage = _Offscreen;
             _FormBlaster.Form = aForm;
             _FormBlaster.Offscreen = _Offscreen;
             _DragBlaster.Form = aForm;

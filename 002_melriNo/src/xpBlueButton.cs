@@ -369,7 +369,7 @@ namespace melriNo
 			// The 14 gradient rows start at the rectangle's top and are one pixel apart, so the
 			// gradient fills 14 rows whatever the button height. The width is cut by 9 to leave
 			// room for the border, accents and shadow on both sides.
-			Rectangle MyRectangle = _XPButton.Bounds.Clone();
+			Rectangle MyRectangle = new Rectangle(0, 0, _XPButton.Bounds.Width, _XPButton.Bounds.Height);
 			MyRectangle.Location.Offset(4, 4);
 			MyRectangle.Width = MyRectangle.Width - 9;
 			MyRectangle.Height = MyRectangle.Height - 9;
@@ -525,6 +525,7 @@ namespace melriNo
 
 		private Rectangle _Bounds;
 		private XPButtonState _State;
+		private VisibleProperty _VisibleProperty;
 		
 		/// <summary>
 		/// The bounds start at the origin with the default size. The state object receives this
@@ -537,6 +538,9 @@ namespace melriNo
 			_Bounds.Height = DefaultHeight;
 
 			_State = new XPButtonState(this);
+			// The paint tubes ask the control's State whether it is visible.
+			_VisibleProperty = new VisibleProperty();
+			_VisibleProperty.ControlState = State;
 		}
 
 		protected override Bounds GetBounds()
@@ -648,6 +652,7 @@ namespace melriNo
 			set
 			{
 				_State.Visible = value;
+				_VisibleProperty.Visible = value;
 			}
 			get
 			{

@@ -265,8 +265,8 @@ namespace melriNo.PlainText
 				_Line = null;
 			}
 
-			// Set end of paragraph on the last line.
-			if(_TextModel.Lines.Count > 1)
+			// Set end of paragraph on the last line, a one-line paragraph's too.
+			if(_TextModel.Lines.Count > 0)
 				_TextModel.Lines[_TextModel.Lines.Count - 1].
 					EndOfParagraph = true;
 
