@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using melriNo;
 using Xunit;
@@ -6,14 +7,32 @@ namespace melriNo.Tests
 {
     public class ToolkitTests
     {
+        private static ControlSystem NewControlSystem()
+        {
+            Form form = new Form();
+            form.ClientSize = new System.Drawing.Size(492, 465);
+            form.Show();
+            ControlSystem controlSystem = new ControlSystem();
+            controlSystem.Form = form;
+            return controlSystem;
+        }
+
+        private static int Pixel(ControlSystem aControlSystem, int aX, int aY)
+        {
+            return aControlSystem.PaintDeck.Offscreen.GetPixel(aX, aY).ToArgb();
+        }
+
+        private static void Close(ControlSystem aControlSystem)
+        {
+            Form form = aControlSystem.Form;
+            aControlSystem.Form = null;
+            form.Dispose();
+        }
+
         [Fact]
         public void CenterJustifiedLabelWrapsAndReachesTheOffscreenBitmap()
         {
-            Form form = new Form();
-            form.ClientSize = new System.Drawing.Size(300, 200);
-            ControlSystem controlSystem = new ControlSystem();
-            controlSystem.Form = form;
-
+            ControlSystem controlSystem = NewControlSystem();
             Label label = new Label();
             label.Parent = controlSystem.ControlOverlay;
             label.AutoSize.Width = false;
@@ -25,11 +44,175 @@ namespace melriNo.Tests
             controlSystem.PaintDeck.FormBlaster.Paint();
 
             Assert.True(label.TextModel.Lines.Count > 1);
-            System.Drawing.Bitmap offscreen = controlSystem.PaintDeck.Offscreen;
-            Assert.Equal(System.Drawing.Color.White.ToArgb(), offscreen.GetPixel(22, 31).ToArgb());
-            Assert.NotEqual(System.Drawing.Color.White.ToArgb(), offscreen.GetPixel(19, 31).ToArgb());
-            controlSystem.Form = null;
-            form.Dispose();
+            Assert.Equal(System.Drawing.Color.White.ToArgb(), Pixel(controlSystem, 22, 31));
+            Assert.NotEqual(System.Drawing.Color.White.ToArgb(), Pixel(controlSystem, 19, 31));
+            Close(controlSystem);
+        }
+
+        [Fact]
+        public void ContainerIsDrawnWithItsFillColorAtItsPlace()
+        {
+            ControlSystem controlSystem = NewControlSystem();
+            Container container = new Container();
+            container.Bounds.Location = new Point(30, 40);
+            container.FillColor = System.Drawing.Color.Red;
+            container.Parent = controlSystem.ControlOverlay;
+            controlSystem.PaintDeck.FormBlaster.Paint();
+
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), Pixel(controlSystem, 30, 40));
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), Pixel(controlSystem, 129, 139));
+            Assert.NotEqual(System.Drawing.Color.Red.ToArgb(), Pixel(controlSystem, 29, 40));
+            Assert.NotEqual(System.Drawing.Color.Red.ToArgb(), Pixel(controlSystem, 130, 140));
+            Close(controlSystem);
+        }
+
+        private class RecordingTrap : MouseTrap
+        {
+            public List<string> Calls = new List<string>();
+
+            public RecordingTrap(Control aControl) : base(aControl)
+            {
+            }
+
+            public override void Move(int aX, int aY) { Calls.Add("Move " + aX + "," + aY); }
+            public override void LeftButtonDown(int aX, int aY) { Calls.Add("LeftDown " + aX + "," + aY); SetCaptured(true); }
+            public override void LeftButtonUp(int aX, int aY) { Calls.Add("LeftUp " + aX + "," + aY); SetCaptured(false); }
+            public override void RightButtonDown(int aX, int aY) { Calls.Add("RightDown " + aX + "," + aY); SetCaptured(true); }
+            public override void RightButtonUp(int aX, int aY) { Calls.Add("RightUp " + aX + "," + aY); SetCaptured(false); }
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void PlayerPlaysInstructionsToTheControlsUnderTheMouse(bool aInstantly)
+        {
+            ControlSystem controlSystem = NewControlSystem();
+            Container container = new Container();
+            container.Parent = controlSystem.ControlOverlay;
+            RecordingTrap trap = new RecordingTrap(container);
+            controlSystem.Mouse.AddTrap(trap);
+            List<string> events = new List<string>();
+            Player player = controlSystem.Player;
+            player.Started += delegate { events.Add("Started"); };
+            player.InstructionStarted += delegate (Player aPlayer, Instruction aInstruction) { events.Add("+" + aInstruction.GetType().Name); };
+            player.InstructionCompleted += delegate (Player aPlayer, Instruction aInstruction) { events.Add("-" + aInstruction.GetType().Name); };
+            player.Completed += delegate { events.Add("Completed"); };
+            InstructionCollection instructions = new InstructionCollection();
+            instructions.Add(new MouseMoveInstruction(20, 20));
+            instructions.Add(new LeftMouseClickInstruction(20, 20));
+            instructions.Add(new RightMouseClickInstruction(21, 21));
+            instructions.Add(new LeftMouseDownInstruction(30, 30));
+            instructions.Add(new MouseMoveInstruction(200, 200));
+            instructions.Add(new LeftMouseUpInstruction(200, 200));
+
+            if (aInstantly)
+            {
+                player.InstantPlay(instructions);
+            }
+            else
+            {
+                player.Speed = 5;
+                foreach (Instruction instruction in instructions)
+                {
+                    player.Add(instruction);
+                }
+                player.Play();
+                player.Block();
+            }
+
+            Assert.Equal(new[] { "Move 20,20", "LeftDown 20,20", "LeftUp 20,20", "RightDown 21,21", "RightUp 21,21",
+                "LeftDown 30,30", "Move 200,200", "LeftUp 200,200" }, trap.Calls);
+            Assert.Equal(new[] { "Started", "+MouseMoveInstruction", "-MouseMoveInstruction",
+                "+LeftMouseClickInstruction", "-LeftMouseClickInstruction", "+RightMouseClickInstruction", "-RightMouseClickInstruction",
+                "+LeftMouseDownInstruction", "-LeftMouseDownInstruction", "+MouseMoveInstruction", "-MouseMoveInstruction",
+                "+LeftMouseUpInstruction", "-LeftMouseUpInstruction", "Completed" }, events);
+            Assert.False(player.Playing);
+            Close(controlSystem);
+        }
+
+        [Fact]
+        public void StoneDraggedOntoAPadLandsInIt()
+        {
+            System.Drawing.Color blue = System.Drawing.Color.Blue, navy = System.Drawing.Color.Navy;
+            System.Drawing.Color red = System.Drawing.Color.Red, darkRed = System.Drawing.Color.DarkRed;
+            ControlSystem controlSystem = NewControlSystem();
+            StonePad pad = new StonePad();
+            pad.Bounds.Left = 310;
+            pad.Bounds.Top = 310;
+            pad.Bounds.Width = 102;
+            pad.Bounds.Height = 102;
+            pad.BorderColor = red;
+            pad.HotBorderColor = darkRed;
+            controlSystem.ControlOverlay.Children.Add(pad);
+            controlSystem.DragManifest.AddDropSite(new MoveDropSite(pad));
+            Container under = new Container();
+            under.Bounds.Location = new Point(60, 60);
+            under.FillColor = System.Drawing.Color.Green;
+            controlSystem.ControlOverlay.Children.Add(under);
+            Stone stone = new Stone();
+            stone.Bounds.Left = 10;
+            stone.Bounds.Top = 10;
+            stone.Bounds.Width = 100;
+            stone.Bounds.Height = 100;
+            stone.FillColor = blue;
+            stone.HotFillColor = navy;
+            controlSystem.ControlOverlay.Children.Add(stone);
+            controlSystem.DragManifest.AddDragBot(new MoveDragBot(stone));
+            controlSystem.PaintDeck.FormBlaster.Paint();
+            Assert.Equal(blue.ToArgb(), Pixel(controlSystem, 50, 50));
+            Assert.Equal(red.ToArgb(), Pixel(controlSystem, 350, 310));
+
+            // A press with no move before it.
+            controlSystem.Mouse.LeftButtonDown(50, 50);
+            controlSystem.Mouse.Move(100, 100);
+            Assert.Equal(blue.ToArgb(), Pixel(controlSystem, 105, 105));
+            Assert.NotEqual(blue.ToArgb(), Pixel(controlSystem, 15, 15));
+            controlSystem.Mouse.Move(355, 355);
+            Assert.True(pad.Hot);
+            Assert.Equal(blue.ToArgb(), Pixel(controlSystem, 320, 320));
+            Assert.Equal(darkRed.ToArgb(), Pixel(controlSystem, 350, 310));
+            controlSystem.Mouse.LeftButtonUp(355, 355);
+
+            Assert.False(pad.Hot);
+            Assert.Equal(311, stone.Bounds.Left);
+            Assert.Equal(311, stone.Bounds.Top);
+            Assert.True(stone.Hot);
+            Assert.Equal(navy.ToArgb(), Pixel(controlSystem, 312, 312));
+            Assert.Equal(red.ToArgb(), Pixel(controlSystem, 350, 310));
+            Assert.Equal(System.Drawing.Color.Green.ToArgb(), Pixel(controlSystem, 70, 70));
+            Assert.NotEqual(System.Drawing.Color.Green.ToArgb(), Pixel(controlSystem, 20, 20));
+            controlSystem.Mouse.Move(200, 200);
+            Assert.False(stone.Hot);
+            controlSystem.Mouse.LeftButtonDown(360, 360);
+            controlSystem.Mouse.LeftButtonUp(360, 360);
+            Close(controlSystem);
+        }
+
+        [Fact]
+        public void HotRefresherRepaintsAContainerOnceACrossing()
+        {
+            ControlSystem controlSystem = NewControlSystem();
+            Container container = new Container();
+            container.Bounds.Location = new Point(30, 40);
+            container.FillColor = System.Drawing.Color.Red;
+            container.HotFillColor = System.Drawing.Color.Yellow;
+            container.Parent = controlSystem.ControlOverlay;
+            controlSystem.PaintDeck.FormBlaster.Paint();
+            new HotRefresher(controlSystem, container);
+            int changes = 0;
+            ((HotProperty)container.State[typeof(HotProperty)]).AfterChanged += delegate { changes++; };
+
+            controlSystem.Mouse.Move(50, 50);
+            controlSystem.Mouse.Move(60, 60);
+            Assert.True(container.Hot);
+            Assert.Equal(1, changes);
+            Assert.Equal(System.Drawing.Color.Yellow.ToArgb(), Pixel(controlSystem, 30, 40));
+
+            controlSystem.Mouse.Move(200, 200);
+            Assert.False(container.Hot);
+            Assert.Equal(2, changes);
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), Pixel(controlSystem, 30, 40));
+            Close(controlSystem);
         }
     }
 }

@@ -30,7 +30,14 @@ namespace melriNo {
             aGraphics.Clip = aRectangle;
             aControlOverlay.Paint(aGraphics);
             foreach (Control _control in _overlaps) {
-                _control.Paint(aGraphics);
+                // Controls paint with the origin at their bounds' top-left, as in JigPaintTube.
+                aGraphics.Save();
+                try {
+                    aGraphics.TranslateTransform(((Rectangle) ((IBounds) _control).Bounds).Location);
+                    _control.Paint(aGraphics);
+                } finally {
+                    aGraphics.Restore();
+                }
             }
         }
     }

@@ -31,6 +31,8 @@ namespace melriNo {
             _snapShot.Sensor = new JigSensor(_overlays, ((IBounds) aControl).Bounds);
             _SnapShots.Add(_snapShot);
             using (Graphics _graphics = Graphics.FromImage(Offscreen)) {
+                // Controls paint with the origin at their bounds' top-left, as in JigPaintTube.
+                _graphics.TranslateTransform(((Rectangle) ((IBounds) aControl).Bounds).Location);
                 aControl.Paint(_graphics);
             }
             Blast(_snapShot.Bounds);
@@ -56,6 +58,7 @@ namespace melriNo {
                 ControlCollection _overlays = ((IChildren) _ControlOverlay).Children.Controls;
                 _newSnapShot.Sensor = new JigSensor(_overlays, ((IBounds) aControl).Bounds);
                 _SnapShots.Add(_newSnapShot);
+                _graphics.TranslateTransform(((Rectangle) ((IBounds) aControl).Bounds).Location);
                 aControl.Paint(_graphics);
                 // One blast covers both the vacated and new positions, e.g. 10,10,20,20 moved to
                 // 15,10 blasts 10,10,25,20.

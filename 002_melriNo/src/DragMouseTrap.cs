@@ -85,6 +85,9 @@ namespace melriNo
             // control.
             _DragStartPosition = new Point( aX, aY );
             _Dragging = true;
+            // Captured for the whole drag, so the mouse sends it the moves and the button-up even
+            // when the press came without an earlier Enter.
+            this.SetCaptured( true );
             _DragCycle.TriggerStart();
         }
 

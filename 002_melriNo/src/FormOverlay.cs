@@ -2,7 +2,8 @@ using System.Drawing;
 
 namespace melriNo {
     /// <summary>
-    /// Root surface that fills its bounds with a solid color and holds top-level children.
+    /// Root surface with a fill color, painted by the painter registered for its type, that holds
+    /// top-level children.
     /// </summary>
     public class FormOverlay : Control, IChildren {
         Rectangle _Bounds;
@@ -20,10 +21,6 @@ namespace melriNo {
         }
         protected override Bounds GetBounds() {
             return _Bounds;
-        }
-        public override void Paint(Graphics aGraphics) {
-            System.Drawing.Brush _fillBrush = new System.Drawing.SolidBrush(_FillColor);
-            aGraphics.FillRectangle(_fillBrush, _Bounds);
         }
         public Rectangle Bounds {
             get {

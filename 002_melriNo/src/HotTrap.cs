@@ -12,8 +12,11 @@ namespace melriNo {
         }
         public override void Move(int aX, int aY) {
             if (this.Control.CalculatedBounds.FormClipped.Contains(aX, aY)) {
-                // Assigning through Mouse turns the previous hot trap off before this one goes on.
-                this.Mouse.HotTrap = this;
+                // Assigning through Mouse turns the previous hot trap off before this one goes on;
+                // a trap that is already hot stays on.
+                if (this.Mouse.HotTrap != this) {
+                    this.Mouse.HotTrap = this;
+                }
             } else {
                 // Only clear when this trap is the current one, so another trap's hot state is
                 // left alone.

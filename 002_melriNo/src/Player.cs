@@ -199,13 +199,14 @@ namespace melriNo
 		}
 
 		/// <summary>
-		/// Unlike the parameterless overload, this one raises Started but not Completed.
+		/// Like the parameterless overload, this one raises Completed after the instant play.
 		/// </summary>
 		public void InstantPlay(Instruction aInstruction)
 		{
 			_InstantPlaying = true;
 			Add(aInstruction);
 			Play();
+			TriggerCompleted();
 			_InstantPlaying = false;
 		}
 		
@@ -217,6 +218,7 @@ namespace melriNo
 				this.Add(aInstruction);
 			}
 			Play();
+			TriggerCompleted();
 			_InstantPlaying = false;
 		}
 		

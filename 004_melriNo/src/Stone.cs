@@ -61,9 +61,11 @@ namespace melriNo
 				lBorderPen = new Pen(_BorderColor);
 			}
 			
-			// Fill goes before the border so the border line stays on top.
-			aGraphics.FillRectangle(lFillBrush, _Bounds);
-			aGraphics.DrawRectangle(lBorderPen, _Bounds);
+			// Fill goes before the border so the border line stays on top. The Graphics is already
+			// moved to the stone's origin.
+			Rectangle lRectangle = new Rectangle(0, 0, _Bounds.Width, _Bounds.Height);
+			aGraphics.FillRectangle(lFillBrush, lRectangle);
+			aGraphics.DrawRectangle(lBorderPen, lRectangle);
 		}
 
 		public Rectangle Bounds

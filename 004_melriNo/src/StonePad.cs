@@ -47,8 +47,10 @@ namespace melriNo
 
 			Brush lFillBrush = new SolidBrush(_FillColor);
 
-			// Fill is drawn first so the border line ends up on top of it.
-			aGraphics.FillRectangle(lFillBrush, _Bounds);
+			// Fill is drawn first so the border line ends up on top of it. The Graphics is already
+			// moved to the pad's origin.
+			Rectangle lRectangle = new Rectangle(0, 0, _Bounds.Width, _Bounds.Height);
+			aGraphics.FillRectangle(lFillBrush, lRectangle);
 
 			if (this.Hot)
 			{
@@ -59,7 +61,7 @@ namespace melriNo
 				lBorderPen = new Pen(_BorderColor);
 			}
 			
-			aGraphics.DrawRectangle(lBorderPen, _Bounds);
+			aGraphics.DrawRectangle(lBorderPen, lRectangle);
 		}
 
 		public Rectangle Bounds
