@@ -41,7 +41,7 @@ namespace UITestingFramework
 					GetState().ExtractTestValues();
 					if (aExpectedState != null)
 					{
-						rMatches = MatchMaker.Match(Number + "." + Name, GetState(), aExpectedState, aMatchLog);
+						rMatches = MatchMaker.Match(GetType().Name, GetState(), aExpectedState, aMatchLog);
 					}
 					_CurrentState = CaseStateFile.Copy(GetState());
 				}

@@ -41,7 +41,7 @@ namespace UITestingFramework
 		}
 
 		/// <summary>
-		/// The node path, outermost first: 1550.OneWord/Label.
+		/// The node path, outermost first: Case1550OneWord/Label.
 		/// </summary>
 		public string Node
 		{

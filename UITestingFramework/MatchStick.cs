@@ -21,7 +21,7 @@ namespace UITestingFramework
 
 		/// <summary>
 		/// The node being compared and what this stick compares: LeftMatchStick in the node
-		/// 1550.OneWord/Label gives 1550.OneWord/Label.Left.
+		/// Case1550OneWord/Label gives Case1550OneWord/Label.Left.
 		/// </summary>
 		protected string GetName()
 		{

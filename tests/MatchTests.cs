@@ -33,7 +33,7 @@ namespace melriNo.Tests
 
             RunOneWord(oneWord, expected, log, true);
 
-            Assert.Contains(log.Cast<MatchEntry>(), entry => entry.Summary.StartsWith("1550.OneWord/Label.Left: 8 equals 8"));
+            Assert.Contains(log.Cast<MatchEntry>(), entry => entry.Summary.StartsWith("Case1550OneWord/Label.Left: 8 equals 8"));
             Assert.All(log.Cast<MatchEntry>(), entry => Assert.Equal(MatchEntryStatus.Match, entry.Status));
         }
 
@@ -47,7 +47,7 @@ namespace melriNo.Tests
             RunOneWord(new MovedOneWord(), expected, log, false);
 
             Assert.Contains(log.Cast<MatchEntry>(), entry => entry.Status == MatchEntryStatus.Mismatch
-                && entry.Summary.StartsWith(".MovedOneWord/Label.Left: 9 should be 8"));
+                && entry.Summary.StartsWith("MovedOneWord/Label.Left: 9 should be 8"));
         }
 
         [Fact]
@@ -60,10 +60,10 @@ namespace melriNo.Tests
             children.Remove(children[0]);
             MatchLog log = new MatchLog();
 
-            Assert.False(MatchMaker.Match("1550.OneWord", current, expected, log));
+            Assert.False(MatchMaker.Match("Case1550OneWord", current, expected, log));
 
             Assert.Contains(log.Cast<MatchEntry>(), entry => entry.Status == MatchEntryStatus.Failure
-                && entry.Summary == "1550.OneWord.LabelCaseStateCollection: count 1 does not equal count 0");
+                && entry.Summary == "Case1550OneWord.LabelCaseStateCollection: count 1 does not equal count 0");
         }
 
         [Fact]
@@ -76,10 +76,10 @@ namespace melriNo.Tests
             expected.EventLog.Entries.Add(new CaseEventLogEntry("Player Completed"));
             MatchLog log = new MatchLog();
 
-            Assert.False(MatchMaker.Match("1550.OneWord", current, expected, log));
+            Assert.False(MatchMaker.Match("Case1550OneWord", current, expected, log));
 
             Assert.Contains(log.Cast<MatchEntry>(), entry => entry.Status == MatchEntryStatus.Mismatch
-                && entry.Summary.StartsWith("1550.OneWord.CaseEventLogEntryCollection[0]: Player Started should be Player Completed"));
+                && entry.Summary.StartsWith("Case1550OneWord.CaseEventLogEntryCollection[0]: Player Started should be Player Completed"));
         }
 
         [Fact]
