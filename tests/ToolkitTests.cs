@@ -49,15 +49,22 @@ namespace melriNo.Tests
             Close(controlSystem);
         }
 
+        private static Container NewRedContainer(ControlSystem aControlSystem)
+        {
+            Container container = new Container();
+            container.Bounds.Location = new Point(30, 40);
+            container.FillColor = System.Drawing.Color.Red;
+            container.HotFillColor = System.Drawing.Color.Yellow;
+            container.Parent = aControlSystem.ControlOverlay;
+            aControlSystem.PaintDeck.FormBlaster.Paint();
+            return container;
+        }
+
         [Fact]
         public void ContainerIsDrawnWithItsFillColorAtItsPlace()
         {
             ControlSystem controlSystem = NewControlSystem();
-            Container container = new Container();
-            container.Bounds.Location = new Point(30, 40);
-            container.FillColor = System.Drawing.Color.Red;
-            container.Parent = controlSystem.ControlOverlay;
-            controlSystem.PaintDeck.FormBlaster.Paint();
+            NewRedContainer(controlSystem);
 
             Assert.Equal(System.Drawing.Color.Red.ToArgb(), Pixel(controlSystem, 30, 40));
             Assert.Equal(System.Drawing.Color.Red.ToArgb(), Pixel(controlSystem, 129, 139));
@@ -192,12 +199,7 @@ namespace melriNo.Tests
         public void HotRefresherRepaintsAContainerOnceACrossing()
         {
             ControlSystem controlSystem = NewControlSystem();
-            Container container = new Container();
-            container.Bounds.Location = new Point(30, 40);
-            container.FillColor = System.Drawing.Color.Red;
-            container.HotFillColor = System.Drawing.Color.Yellow;
-            container.Parent = controlSystem.ControlOverlay;
-            controlSystem.PaintDeck.FormBlaster.Paint();
+            Container container = NewRedContainer(controlSystem);
             new HotRefresher(controlSystem, container);
             int changes = 0;
             ((HotProperty)container.State[typeof(HotProperty)]).AfterChanged += delegate { changes++; };
