@@ -155,11 +155,6 @@ namespace UITestingFramework
 			get { return _CaseResource; }
 		}
 
-		public string CaseDirectory
-		{
-			get { return _CaseDirectory; }
-		}
-
 		public Monitor Monitor
 		{
 			get { return _Monitor; }

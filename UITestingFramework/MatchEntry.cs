@@ -5,20 +5,16 @@ namespace UITestingFramework
 	/// </summary>
 	public class MatchEntry
 	{
-		private object _Object;
 		private string _Summary;
 		private MatchEntryStatus _Status;
 
+		/// <summary>
+		/// aObject is the state the line is about; the summary names it.
+		/// </summary>
 		public MatchEntry(object aObject, string aSummary, MatchEntryStatus aStatus)
 		{
-			_Object = aObject;
 			_Summary = aSummary;
 			_Status = aStatus;
-		}
-
-		public object Object
-		{
-			get { return _Object; }
 		}
 
 		public string Summary
