@@ -69,6 +69,30 @@ namespace melriNo.Tests
         }
 
         [Fact]
+        public void RectangleKeepsItsSizingAnchorAndItsSizeEventsAfterARefusedSize()
+        {
+            RectangleCycle cycle = new RectangleCycle();
+            int sizeChanges = 0;
+            cycle.AfterSizeChanged += delegate { sizeChanges++; };
+            Rectangle rectangle = new Rectangle(10, 10, 30, 30, cycle);
+            rectangle.Right = 40;
+            rectangle.Bottom = 40;
+
+            rectangle.Width = 20;
+            rectangle.Width = 10;
+            rectangle.Height = 20;
+            rectangle.Height = 10;
+            Assert.Equal(30, rectangle.Left);
+            Assert.Equal(30, rectangle.Top);
+
+            Assert.Throws<InvalidSizeException>(() => rectangle.Deflate(6, 6));
+            sizeChanges = 0;
+            rectangle.Width = 8;
+            Assert.Equal(1, sizeChanges);
+            Assert.True(new IntegerRange(0, 10).Overlaps(new IntegerRange(3, 5)));
+        }
+
+        [Fact]
         public void PointCase()
         {
             SetPoint point = new SetPoint();

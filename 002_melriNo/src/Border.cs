@@ -94,9 +94,10 @@ namespace melriNo
 
 		public override void Paint(Graphics aGraphics, Rectangle aBounds)
 		{
-			Pen aPen = new Pen(_Color);
-
-			aGraphics.DrawRectangle(aPen, aBounds);
+			using (Pen aPen = new Pen(_Color, _Thickness))
+			{
+				aGraphics.DrawRectangle(aPen, aBounds);
+			}
 		}
 
 		/// <summary>

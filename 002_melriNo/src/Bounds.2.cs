@@ -594,7 +594,9 @@ namespace melriNo {
 					// Right has to be read before _Size.Width changes, because Right is X + Width.
 					int lX = Right - value;
 					
+					// Writing X through the location cycle anchors Left, so Right is set again.
 					_Location.X = lX;
+					_SizingAnchor.Right = true;
 					_Size.Width = value;
 				}
 			}
@@ -613,6 +615,7 @@ namespace melriNo {
 					int lY = Bottom - value;
 						
 					_Location.Y = lY;
+					_SizingAnchor.Bottom = true;
 					_Size.Height = value;
 				}
 			}
@@ -653,19 +656,23 @@ namespace melriNo {
 			set {
 				_SettingSize = true;
 				
-				Size lDelta = value.Difference(_Size);
-				
-				if(_Cycle != null) {
-					_Cycle.TriggerBeforeSizeChanged(this, value, _Size, lDelta);
+				try {
+					Size lDelta = value.Difference(_Size);
+					
+					if(_Cycle != null) {
+						_Cycle.TriggerBeforeSizeChanged(this, value, _Size, lDelta);
+					}
+					
+					_Size.Copy(value);
+					
+					if(_Cycle != null) {
+						_Cycle.TriggerAfterSizeChanged(this, value, _Size, lDelta);
+					}
+				} finally {
+					// A refused size, such as a negative one from Deflate, leaves later width and
+					// height changes raising their events.
+					_SettingSize = false;
 				}
-				
-				_Size.Copy(value);
-				
-				if(_Cycle != null) {
-					_Cycle.TriggerAfterSizeChanged(this, value, _Size, lDelta);
-				}
-				
-				_SettingSize = false;
 			}
 		}
 

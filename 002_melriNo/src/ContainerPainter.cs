@@ -49,6 +49,7 @@ namespace melriNo
             // properties read null outside a paint cycle.
             _Container = null;
             _FillRectangle = null;
+            _FillBrush.Dispose();
             _FillBrush = null;
         }
 

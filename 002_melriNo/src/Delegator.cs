@@ -26,7 +26,7 @@ namespace melriNo
 				{
 					throw new Exception(	typeof(Delegator).FullName + 
 						String.Format(".Add(): {0} already in delegate list.", 
-						aNewDelegate.Target.GetType().Name)); 
+						(aNewDelegate.Target != null ? aNewDelegate.Target.GetType() : aNewDelegate.Method.DeclaringType).Name)); 
 				}
 			}
 
@@ -46,7 +46,7 @@ namespace melriNo
 				{
 					throw new Exception(	typeof(Delegator).FullName + 
 						String.Format(".Remove(): {0} not in delegate list.", 
-						aNewDelegate.Target.GetType().Name)); 
+						(aNewDelegate.Target != null ? aNewDelegate.Target.GetType() : aNewDelegate.Method.DeclaringType).Name)); 
 				}
 			}
 

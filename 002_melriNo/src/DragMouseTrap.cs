@@ -10,6 +10,7 @@ namespace melriNo
         private DragCycle _DragCycle;
         private Point _DragStartPosition;
         private bool _Dragging;
+        private bool _Cancelled;
 
         /// <summary>
         /// Constructor
@@ -96,7 +97,13 @@ namespace melriNo
         /// </summary>
         public override void LeftButtonUp( int aX, int aY )
         {
-            // A left release without a matching press throws.
+            // The release that follows a right-button cancel ends nothing; a left release without
+            // a matching press throws.
+            if ( _Cancelled )
+            {
+                _Cancelled = false;
+                return;
+            }
             if ( !_Dragging )
             {
                 throw new Exception( this.GetType().FullName + ".LeftButtonUp(): Drag not started" );
@@ -115,6 +122,7 @@ namespace melriNo
             if ( _Dragging )
             {
                 _Dragging = false;
+                _Cancelled = true;
                 _DragCycle.TriggerCancel();
             }
         }

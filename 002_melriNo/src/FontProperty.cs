@@ -18,7 +18,10 @@ namespace melriNo
 		private void SetFont(Font aFont)
 		{
 			TriggerBeforeChanged();
+			// The clone held so far is this property's own, so it is released once replaced.
+			Font aOldFont = _Font;
 			_Font = (Font)(aFont.Clone());
+			aOldFont.Dispose();
 			TriggerAfterChanged();
 		}
 

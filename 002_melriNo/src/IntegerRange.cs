@@ -29,7 +29,7 @@ namespace melriNo {
 		}
 
 		public bool Overlaps(IntegerRange aRange) {
-			return _Low >= aRange.Low && _Low <= aRange.High || _High >= aRange.Low && _High <= aRange.High;
+			return _Low >= aRange.Low && _Low <= aRange.High || _High >= aRange.Low && _High <= aRange.High || Contains(aRange.Low);
 		}
 
 		public override string ToString() {

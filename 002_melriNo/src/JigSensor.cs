@@ -29,11 +29,12 @@ namespace melriNo {
 		}
 
 		/// <summary>
-		/// Detaching after the first change means Changed fires at most once per call to On.
+		/// Detaching at the first change means Changed fires at most once per call to On. It
+		/// detaches before the subscribers run, so one that calls On again stays armed.
 		/// </summary>
 		private void ControlStateChangedHandler(Control aControl) {
-			TriggerChanged();
 			Off();
+			TriggerChanged();
 		}
 
 		/// <summary>
@@ -41,6 +42,7 @@ namespace melriNo {
 		/// not watched.
 		/// </summary>
 		public void On(Bounds aBounds) {
+			Off();
 			_Overlaps = FindOverlaps(aBounds);
 			foreach (Control control in _Overlaps) {
 				ControlState controlState = control.State;

@@ -440,9 +440,7 @@ namespace melriNo
   {
     protected override void Go(Label aLabel)
     {
-      // Unlike the other bots, this one assumes ControlSystem is not null.
-      this.Label.ControlSystem.PaintDeck.StartCacheMode();
-      this.Label.ControlSystem.PaintDeck.ControlBlaster.Erase(aLabel);
+      StartRefresh();
 
       // Height comes from the requested LineCount, not from the lines in the text model. For
       // example, spacing 16 with 4 lines gives 64, minus leading 2 gives 62, and then margins and
@@ -453,8 +451,7 @@ namespace melriNo
       aHeight += this.Label.Border.Thickness * 2;
       this.Label.Bounds.Height = aHeight;
 
-      this.Label.ControlSystem.PaintDeck.ControlBlaster.Paint(aLabel);
-      this.Label.ControlSystem.PaintDeck.EndCacheMode();
+      EndRefresh();
     }
   }
 

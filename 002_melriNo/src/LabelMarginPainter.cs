@@ -26,6 +26,7 @@ namespace melriNo {
 
             System.Drawing.Brush _fillBrush = new System.Drawing.SolidBrush(_MarginColor);
             aGraphics.WindowsGraphics.FillRectangle(_fillBrush, _bounds);
+            _fillBrush.Dispose();
 
             // Pairs with the Save above so the excluded clip does not leak into later painting.
             aGraphics.Restore();

@@ -124,9 +124,21 @@ namespace melriNo
 				Instruction aInstruction = _Instructions[0];
 				_Instructions.Remove(aInstruction);
 
-				TriggerInstructionStarted(aInstruction);
-				aInstruction.Play();
-				TriggerInstructionCompleted(aInstruction);
+				try
+				{
+					TriggerInstructionStarted(aInstruction);
+					aInstruction.Play();
+					TriggerInstructionCompleted(aInstruction);
+				}
+				catch
+				{
+					// A failing instruction ends timed playback as it ends instant playback:
+					// Playing clears without Completed, and the exception goes on.
+					_StopWatch.Buzz-=new StopWatchDelegate(StopWatchBuzzHandler);
+					_StopWatch=null;
+					_Playing=false;
+					throw;
+				}
 
 				// An instruction at the default speed follows the player's current Speed. Any
 				// other value sets its own delay. Example: with player Speed 200, a default
@@ -188,14 +200,20 @@ namespace melriNo
 
 		/// <summary>
 		/// Plays synchronously. Completed fires here because the instant branch of Play does not
-		/// raise it. This throws when the queue is empty.
+		/// raise it. This throws when the queue is empty; a later Play is timed again all the same.
 		/// </summary>
 		public void InstantPlay()
 		{
 			_InstantPlaying = true;
-			Play();
-			TriggerCompleted();
-			_InstantPlaying = false;
+			try
+			{
+				Play();
+				TriggerCompleted();
+			}
+			finally
+			{
+				_InstantPlaying = false;
+			}
 		}
 
 		/// <summary>
@@ -204,22 +222,34 @@ namespace melriNo
 		public void InstantPlay(Instruction aInstruction)
 		{
 			_InstantPlaying = true;
-			Add(aInstruction);
-			Play();
-			TriggerCompleted();
-			_InstantPlaying = false;
+			try
+			{
+				Add(aInstruction);
+				Play();
+				TriggerCompleted();
+			}
+			finally
+			{
+				_InstantPlaying = false;
+			}
 		}
 		
 		public void InstantPlay(InstructionCollection aInstructions)
 		{
 			_InstantPlaying = true;
-			foreach (Instruction aInstruction in aInstructions)
+			try
 			{
-				this.Add(aInstruction);
+				foreach (Instruction aInstruction in aInstructions)
+				{
+					this.Add(aInstruction);
+				}
+				Play();
+				TriggerCompleted();
 			}
-			Play();
-			TriggerCompleted();
-			_InstantPlaying = false;
+			finally
+			{
+				_InstantPlaying = false;
+			}
 		}
 		
 		public void Play()

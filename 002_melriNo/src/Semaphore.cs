@@ -44,6 +44,8 @@ namespace melriNo {
 		public void Reset(int count) {
 			lock (this) {
 				_count = count;
+				// Every waiter rechecks the new count.
+				Monitor.PulseAll(this);
 			}
 		}
 	}

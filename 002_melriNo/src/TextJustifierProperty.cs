@@ -24,7 +24,11 @@ namespace melriNo
 		private void SetJustifier(TextJustifier aJustifier)
 		{
 			TriggerBeforeChanged();
+			// The handler moves to the new clone, so changes to the current justifier keep
+			// raising AfterChanged.
+			_Justifier.Changed -= new TextJustifierChangedDelegate(JustifierChangedHandler);
 			_Justifier = aJustifier.Clone();
+			_Justifier.Changed += new TextJustifierChangedDelegate(JustifierChangedHandler);
 			TriggerAfterChanged();
 		}
 

@@ -24,8 +24,10 @@ namespace melriNo {
 					_WaitOne = false;
 				}
 				else {
-					_WaitOne = true;
+					// The event is reset before the flag is raised, so a Return in between sets
+					// it for this waiter rather than being cleared.
 					_AutoResetEvent.Reset();
+					_WaitOne = true;
 					_AutoResetEvent.WaitOne();
 				}
 			}

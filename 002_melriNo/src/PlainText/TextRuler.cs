@@ -109,6 +109,10 @@ namespace melriNo.PlainText
 
 			int left = FindLeftEdge(offscreenBitmap);
 			int right = FindRightEdge(offscreenBitmap);
+			offscreenBitmap.Dispose();
+			// A glyph that draws no ink, such as a tab, leaves the ref values unchanged too.
+			if(right < left)
+				return;
 			// Example: ink in columns 2..7 gives width 6 and offset 2.
 			aWidth = (right - left) + 1;
 			aOffset = left;
@@ -253,6 +257,7 @@ namespace melriNo.PlainText
 			}
 			int top = FindTopEdge(offscreenBitmap);
 			int bottom = FindBottomEdge(offscreenBitmap);
+			offscreenBitmap.Dispose();
 			// Example: ink from row 3 to row 17 gives height 15 and offset 3.
 			aHeight = (bottom - top) + 1;
 			aYOffset =  top;
@@ -360,7 +365,7 @@ namespace melriNo.PlainText
 				// When the pair has no measurable size, 0 is still cached as its spacing.
 				if(s.Width != 0 && s.Height != 0)
 				{
-					Bitmap bmp = new Bitmap(s.Width,s.Height);
+					using(Bitmap bmp = new Bitmap(s.Width,s.Height))
 					using(System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
 					{
 						g.FillRectangle(Brushes.White,0,0,s.Width,s.Height);
@@ -369,6 +374,9 @@ namespace melriNo.PlainText
 						int l = TextRuler.FindLeftEdge(bmp);
 						int r = TextRuler.FindRightEdge(bmp);
 						int w = (r - l) + 1;
+						// A pair that draws no ink has no width either.
+						if(r < l)
+							w = 0;
 						// Example: pair ink of 15, with glyph inks of 8 and 9, gives a spacing of
 						// -2.
 						retVal = w -
