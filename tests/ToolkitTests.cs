@@ -49,6 +49,38 @@ namespace melriNo.Tests
             Close(controlSystem);
         }
 
+        private class SettableJustifier : CenterJustifier
+        {
+            public void Change() { TriggerChanged(); }
+        }
+
+        [Fact]
+        public void LabelTakesItsBorderThicknessLineCountAndJustifierChanges()
+        {
+            ControlSystem controlSystem = NewControlSystem();
+            Label label = new Label();
+            label.Parent = controlSystem.ControlOverlay;
+            label.Bounds.Location = new Point(20, 30);
+            SolidBorder border = new SolidBorder(System.Drawing.Color.Blue);
+            border.Thickness = 3;
+            label.Border = border;
+            label.Text = "Flatland\u00A0is";
+            controlSystem.PaintDeck.FormBlaster.Paint();
+            Assert.Equal(System.Drawing.Color.Blue.ToArgb(), Pixel(controlSystem, 21, 31));
+            Assert.True(PlainText.TextRuler.MeasureCharacter('\u00A0', label.Font).Width >= 0);
+
+            label.Justifier = new SettableJustifier();
+            int changes = 0;
+            label.State[typeof(TextJustifierProperty)].AfterChanged += delegate { changes++; };
+            ((SettableJustifier)label.Justifier).Change();
+            Assert.Equal(1, changes);
+
+            Label detached = new Label();
+            detached.LineCount = 2;
+            Assert.True(detached.Bounds.Height > 0);
+            Close(controlSystem);
+        }
+
         private static Container NewRedContainer(ControlSystem aControlSystem)
         {
             Container container = new Container();
@@ -137,6 +169,46 @@ namespace melriNo.Tests
             Close(controlSystem);
         }
 
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void FailingInstructionEndsPlayAndTheNextPlayIsTimed(bool aInstantly)
+        {
+            ControlSystem controlSystem = NewControlSystem();
+            Player player = controlSystem.Player;
+            player.Speed = 5;
+            int completed = 0;
+            player.Completed += delegate { completed++; };
+            CallbackInstruction failing = new CallbackInstruction(delegate { throw new System.InvalidOperationException("failed"); });
+
+            if (aInstantly)
+            {
+                Assert.Throws<System.InvalidOperationException>(() => player.InstantPlay(failing));
+                player.Clear();
+            }
+            else
+            {
+                player.Add(failing);
+                player.Play();
+                System.DateTime deadline = System.DateTime.Now.AddSeconds(5);
+                while (player.Playing && System.DateTime.Now < deadline)
+                {
+                    try { Application.DoEvents(); } catch (System.InvalidOperationException) { }
+                }
+            }
+            Assert.False(player.Playing);
+            Assert.Equal(0, completed);
+
+            bool played = false;
+            player.Add(new CallbackInstruction(delegate { played = true; }));
+            player.Play();
+            Assert.False(played);
+            player.Block();
+            Assert.True(played);
+            Assert.Equal(1, completed);
+            Close(controlSystem);
+        }
+
         [Fact]
         public void StoneDraggedOntoAPadLandsInIt()
         {
@@ -193,6 +265,67 @@ namespace melriNo.Tests
             controlSystem.Mouse.LeftButtonDown(360, 360);
             controlSystem.Mouse.LeftButtonUp(360, 360);
             Close(controlSystem);
+        }
+
+        [Fact]
+        public void CancelledDragPutsTheStoneBackUnderWhatCoversIt()
+        {
+            ControlSystem controlSystem = NewControlSystem();
+            Stone stone = new Stone();
+            stone.Bounds.Left = 10;
+            stone.Bounds.Top = 10;
+            stone.Bounds.Width = 100;
+            stone.Bounds.Height = 100;
+            stone.FillColor = System.Drawing.Color.Blue;
+            stone.HotFillColor = System.Drawing.Color.Blue;
+            controlSystem.ControlOverlay.Children.Add(stone);
+            controlSystem.DragManifest.AddDragBot(new MoveDragBot(stone));
+            Container cover = new Container();
+            cover.Bounds.Location = new Point(90, 90);
+            cover.FillColor = System.Drawing.Color.Red;
+            controlSystem.ControlOverlay.Children.Add(cover);
+            controlSystem.PaintDeck.FormBlaster.Paint();
+
+            controlSystem.Mouse.LeftButtonDown(50, 50);
+            controlSystem.Mouse.Move(250, 250);
+            controlSystem.Mouse.RightButtonDown(250, 250);
+            controlSystem.Mouse.RightButtonUp(250, 250);
+            controlSystem.Mouse.LeftButtonUp(250, 250);
+
+            Assert.Equal(10, stone.Bounds.Left);
+            Assert.Equal(System.Drawing.Color.Blue.ToArgb(), Pixel(controlSystem, 50, 50));
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), Pixel(controlSystem, 100, 100));
+            Assert.Empty(controlSystem.PaintDeck.DragBlaster.SnapShots);
+            Close(controlSystem);
+        }
+
+        [Fact]
+        public void SensorCalledOnAgainInItsHandlerKeepsWatching()
+        {
+            ControlSystem controlSystem = NewControlSystem();
+            Container container = NewRedContainer(controlSystem);
+            JigSensor sensor = new JigSensor(((IChildren)controlSystem.ControlOverlay).Children.Controls, container.Bounds);
+            int changes = 0;
+            sensor.Changed += delegate { changes++; sensor.On(container.Bounds); };
+
+            container.Hot = true;
+            container.Hot = false;
+
+            Assert.Equal(2, changes);
+            Close(controlSystem);
+        }
+
+        [Fact]
+        public void SemaphoreResetWakesAWaiter()
+        {
+            Semaphore semaphore = new Semaphore(0);
+            System.Threading.Thread waiter = new System.Threading.Thread(semaphore.P);
+            waiter.Start();
+            System.Threading.Thread.Sleep(100);
+
+            semaphore.Reset(1);
+
+            Assert.True(waiter.Join(2000));
         }
 
         [Fact]

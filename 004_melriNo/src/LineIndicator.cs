@@ -33,9 +33,11 @@ namespace melriNo
     }
     public override void Paint(Graphics aGraphics)
     {
-      // A new pen is made on every paint.
-      System.Drawing.Pen aPen = new System.Drawing.Pen(_Color);
-      aGraphics.DrawLine(aPen,_Bounds.TopLeft,_Bounds.BottomRight);
+      // A new pen is made on every paint and released after it.
+      using(System.Drawing.Pen aPen = new System.Drawing.Pen(_Color))
+      {
+        aGraphics.DrawLine(aPen,_Bounds.TopLeft,_Bounds.BottomRight);
+      }
     }
     public new Rectangle Bounds
     {

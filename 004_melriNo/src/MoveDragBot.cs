@@ -170,7 +170,7 @@ namespace melriNo
                 );
             _Stone.Visible = true;
 
-            ControlSystem.PaintDeck.DragBlaster.Show
+            ControlSystem.PaintDeck.ControlBlaster.Paint
                 (
                 _Stone
                 );
