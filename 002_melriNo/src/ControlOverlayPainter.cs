@@ -23,6 +23,7 @@ namespace melriNo {
         public override void Cleanup(Graphics aGraphics, Control aControl){
             // Cleared so the painter holds no overlay or brush between paints.
             _FillRectangle = null;
+            _FillBrush.Dispose();
             _FillBrush = null;
             _ControlOverlay = null;
         }

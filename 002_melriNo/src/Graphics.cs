@@ -116,7 +116,9 @@ namespace melriNo {
                 System.Drawing.Rectangle _rectangle = new System.Drawing.Rectangle(value.Left, value.Top, value.Width, value.Height);
                 // Replaces the clip rather than intersecting it, so callers intersect first where
                 // nesting matters.
-                _WindowsGraphics.Clip = new System.Drawing.Region(_rectangle);
+                using (System.Drawing.Region _region = new System.Drawing.Region(_rectangle)) {
+                    _WindowsGraphics.Clip = _region;
+                }
             }
         }
         public void TranslateTransform (Point aPoint) {

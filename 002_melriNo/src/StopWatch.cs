@@ -47,6 +47,7 @@ namespace melriNo
 		{
 			// Throws if the watch was never started or is already stopped.
 			_Timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+			_Timer.Dispose();
 			_Timer = null;
 		}
 
@@ -64,6 +65,7 @@ namespace melriNo
 					if (_Timer != null)
 					{
 						_Timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+						_Timer.Dispose();
 						_Timer = new System.Threading.Timer(
 							new System.Threading.TimerCallback(this.TimerCallback),
 							null,
