@@ -209,6 +209,20 @@ namespace melriNo.Tests
             Close(controlSystem);
         }
 
+        private static Stone NewDraggableStone(ControlSystem aControlSystem, System.Drawing.Color aFill, System.Drawing.Color aHotFill)
+        {
+            Stone stone = new Stone();
+            stone.Bounds.Left = 10;
+            stone.Bounds.Top = 10;
+            stone.Bounds.Width = 100;
+            stone.Bounds.Height = 100;
+            stone.FillColor = aFill;
+            stone.HotFillColor = aHotFill;
+            aControlSystem.ControlOverlay.Children.Add(stone);
+            aControlSystem.DragManifest.AddDragBot(new MoveDragBot(stone));
+            return stone;
+        }
+
         [Fact]
         public void StoneDraggedOntoAPadLandsInIt()
         {
@@ -228,15 +242,7 @@ namespace melriNo.Tests
             under.Bounds.Location = new Point(60, 60);
             under.FillColor = System.Drawing.Color.Green;
             controlSystem.ControlOverlay.Children.Add(under);
-            Stone stone = new Stone();
-            stone.Bounds.Left = 10;
-            stone.Bounds.Top = 10;
-            stone.Bounds.Width = 100;
-            stone.Bounds.Height = 100;
-            stone.FillColor = blue;
-            stone.HotFillColor = navy;
-            controlSystem.ControlOverlay.Children.Add(stone);
-            controlSystem.DragManifest.AddDragBot(new MoveDragBot(stone));
+            Stone stone = NewDraggableStone(controlSystem, blue, navy);
             controlSystem.PaintDeck.FormBlaster.Paint();
             Assert.Equal(blue.ToArgb(), Pixel(controlSystem, 50, 50));
             Assert.Equal(red.ToArgb(), Pixel(controlSystem, 350, 310));
@@ -271,15 +277,7 @@ namespace melriNo.Tests
         public void CancelledDragPutsTheStoneBackUnderWhatCoversIt()
         {
             ControlSystem controlSystem = NewControlSystem();
-            Stone stone = new Stone();
-            stone.Bounds.Left = 10;
-            stone.Bounds.Top = 10;
-            stone.Bounds.Width = 100;
-            stone.Bounds.Height = 100;
-            stone.FillColor = System.Drawing.Color.Blue;
-            stone.HotFillColor = System.Drawing.Color.Blue;
-            controlSystem.ControlOverlay.Children.Add(stone);
-            controlSystem.DragManifest.AddDragBot(new MoveDragBot(stone));
+            Stone stone = NewDraggableStone(controlSystem, System.Drawing.Color.Blue, System.Drawing.Color.Blue);
             Container cover = new Container();
             cover.Bounds.Location = new Point(90, 90);
             cover.FillColor = System.Drawing.Color.Red;
