@@ -84,8 +84,8 @@ namespace melriNo
                 + @"\" + controllerTitle + "Cases";
 
             // Launch test controller and monitor both in current thread.
-            CaseController c = new CaseController(caseResource, caseDirectory);
-            Form monitorForm = c.Monitor.Form;
+            CaseController controller = new CaseController(caseResource, caseDirectory);
+            Form monitorForm = controller.Monitor.Form;
             // The test form's height is taken from its ClientSize plus the window frame, so the
             // monitor shrinks by the full outer height of the test form; shrinking before moving
             // keeps its bottom edge where it was.
@@ -97,7 +97,7 @@ namespace melriNo
             // The test form is shown before the message loop starts, so it appears alongside the
             // controller rather than after it.
             TestingServices.TestForm.Show();
-            Application.Run(c);
+            Application.Run(controller);
         }
     }
 }
