@@ -1,6 +1,3 @@
-using melriNo;
-using System.Drawing;
-
 namespace melriNo
 {
     [FullJustifierAttribute]
@@ -24,11 +21,7 @@ namespace melriNo
             // The width is the default plus 300, and the justified lines should span all of it.
             label.Bounds.Width += 300;
 
-            System.Text.StringBuilder paragraph = new System.Text.StringBuilder();
-
-            paragraph.Append("I CALL our world Flatland, not because we call it so, but to make its nature clearer to you, my happy readers, who are privileged to live in Space.");
-
-            label.Text = paragraph.ToString();
+            label.Text = "I CALL our world Flatland, not because we call it so, but to make its nature clearer to you, my happy readers, who are privileged to live in Space.";
 
             label.Justifier = new FullJustifier();
 

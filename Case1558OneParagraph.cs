@@ -1,6 +1,3 @@
-using melriNo;
-using System.Drawing;
-
 namespace melriNo
 {
     [FullJustifierAttribute]
@@ -25,13 +22,9 @@ namespace melriNo
             // The width is the default plus 300.
             label.Bounds.Width += 300;
 
-            System.Text.StringBuilder paragraph = new System.Text.StringBuilder();
-
             // The four leading spaces indent only the first line. The wrapped lines after it start
             // at the margin.
-            paragraph.Append("    I CALL our world Flatland, not because we call it so, but to make its nature clearer to you, my happy readers, who are privileged to live in Space.");
-
-            label.Text = paragraph.ToString();
+            label.Text = "    I CALL our world Flatland, not because we call it so, but to make its nature clearer to you, my happy readers, who are privileged to live in Space.";
 
             label.Justifier = new FullJustifier();
 

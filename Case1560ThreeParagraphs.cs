@@ -1,6 +1,3 @@
-using melriNo;
-using System.Drawing;
-
 namespace melriNo
 {
     [NotesAttribute]
