@@ -28,14 +28,10 @@ namespace melriNo
 		/// </summary>
 		public override bool IsCompatible( DragBot aDragBot )
 		{
-			bool result = false;
+			Bounds padBounds = _StonePad.Bounds;
+			Bounds dragBounds = ( ( IBounds ) aDragBot ).Bounds;
 
-			Bounds stoneBounds = _StonePad.Bounds;
-			Bounds dragLocation = ( ( IBounds ) aDragBot ).Bounds;
-
-			result = stoneBounds.Intersects( dragLocation );
-
-			return result;
+			return padBounds.Intersects( dragBounds );
 		}
 
         public override void Enter( DragBot aDragBot )

@@ -23,7 +23,7 @@ namespace melriNo
 
       _ControlSystem = new ControlSystem();
       _ControlSystem.Form = _Form;
-      ((PaintState)GetState()).Offscreen = ((Blaster)_ControlSystem.PaintDeck.FormBlaster).Offscreen;
+      ((PaintState)GetState()).Offscreen = _ControlSystem.PaintDeck.FormBlaster.Offscreen;
 
       TestObject = _ControlSystem.ControlOverlay;
       _Form.Show();

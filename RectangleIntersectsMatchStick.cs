@@ -14,7 +14,7 @@ namespace melriNo
 		/// <summary>
 		/// Logs both matching and mismatching values, so the match log records every comparison.
 		/// </summary>
-		protected override bool InternalMatches() // Abstract
+		protected override bool InternalMatches()
 		{
 			bool lIntersectsAre = ((IRectangleIntersects) Object1).Intersects;
 			bool lIntersectsShouldBe = ((IRectangleIntersects) Object2).Intersects;
