@@ -52,9 +52,7 @@ namespace melriNo
 			get
 			{
 				ArrayList aColumns = (ArrayList)_Rows[aRow];
-				Color aColor = (Color)aColumns[aColumn];
-
-				return aColor;
+				return (Color)aColumns[aColumn];
 			}
 		}
 	}

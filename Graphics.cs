@@ -43,11 +43,7 @@ namespace melriNo {
             _WindowsGraphics.DrawRectangle(aPen, aRectangle.Left, aRectangle.Top, aRectangle.Width - 1, aRectangle.Height - 1);
         }
         public void DrawLine (System.Drawing.Pen aPen, Point aStartPoint, Point aEndPoint) {
-            int _x1 = aStartPoint.X;
-            int _x2 = aEndPoint.X;
-            int _y1 = aStartPoint.Y;
-            int _y2 = aEndPoint.Y;
-            _WindowsGraphics.DrawLine(aPen, _x1, _y1, _x2, _y2);
+            _WindowsGraphics.DrawLine(aPen, aStartPoint.X, aStartPoint.Y, aEndPoint.X, aEndPoint.Y);
         }
         public void DrawLine (System.Drawing.Pen aPen, int aX1, int aY1, int aX2, int aY2) {
             _WindowsGraphics.DrawLine(aPen, aX1, aY1, aX2, aY2);

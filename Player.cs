@@ -11,7 +11,7 @@ namespace melriNo
 		#region Class Members
 
 		//
-		// Data Objectss
+		// Data Objects
 		//
 
 		/// <summary>
@@ -115,7 +115,7 @@ namespace melriNo
 		private void SystemWindowsFormBeginInvokeHandler()
 		{
 			//
-			// MOVE 3. Execute the next instruction.
+			// STEP 3. Execute the next instruction.
 			//
 			if (_Instructions.Count > 0)
 			{
@@ -263,12 +263,12 @@ namespace melriNo
 			TriggerStarted();
 
 			//
-			// MOVE 1. Determine whether instruction is instant
+			// STEP 1. Determine whether instruction is instant
 			//
 			if (!_InstantPlaying)
 			{
 				//
-				// MOVE 2. Play the first instruction.
+				// STEP 2. Play the first instruction.
 				//
 				_Playing = true;
 

@@ -5,7 +5,7 @@ namespace melriNo
 {
 	/// <summary>
 	/// This object holds a collection of snap shots
-	/// for FormFantDeck.
+	/// for DragBlaster.
 	/// </summary>
 	public class SnapShotCollection : System.Collections.CollectionBase
 	{

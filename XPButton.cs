@@ -253,7 +253,6 @@ namespace melriNo
 		private void DrawTopRightCorner(Graphics aGraphics)
 		{
 			XPBlueDefaultTopRightCorner MyColorMatrix = new XPBlueDefaultTopRightCorner();
-			Rectangle MyBounds = _XPButton.Bounds;
 			// Width - 4 places the block on the last four columns. At the default width of 75 it
 			// covers x = 71 to 74.
 			Point MyReferencePoint = new Point(_XPButton.Bounds.Width - 4, 0);
@@ -263,7 +262,6 @@ namespace melriNo
 		private void DrawBottomRightCorner(Graphics aGraphics)
 		{
 			XPBlueDefaultBottomRightCorner MyColorMatrix = new XPBlueDefaultBottomRightCorner();
-			Rectangle MyBounds = _XPButton.Bounds;
 			// Takes the last four columns and the last four rows. At the default 75x23 size that
 			// is x 71 to 74 and y 19 to 22.
 			Point MyReferencePoint = new Point(_XPButton.Bounds.Width - 4, _XPButton.Bounds.Height - 4);

@@ -7,8 +7,7 @@ namespace melriNo
 		/// </summary>
 		public override void Paint(Graphics aGraphics,Control aControl)
 		{
-			XPBlueDefaultXPButtonPainter thisHack = new XPBlueDefaultXPButtonPainter();
-			thisHack.Paint(aGraphics,aControl);
+			new XPBlueDefaultXPButtonPainter().Paint(aGraphics,aControl);
 		}
 	}
 }

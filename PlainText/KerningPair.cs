@@ -29,8 +29,7 @@ namespace melriNo.PlainText
 
 		public KerningPair Clone()
 		{
-			KerningPair retVal = new KerningPair(_Char,_Advance);
-			return retVal;
+			return new KerningPair(_Char,_Advance);
 		}
 
 		public char Char
